@@ -450,6 +450,8 @@ public class s2_5 : MonoBehaviour {
                     scene_controll.money = scene_controll.money + 30000;
                 }
             }
+            scene_controll.money_Text = scene_controll.money.ToString();
+            PlayerPrefs.SetString("final_money", scene_controll.money_Text);
                PlayerPrefs.Save();
         }
 
