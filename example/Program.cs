@@ -102,10 +102,9 @@ public class Program {
         }
 
         // 앞의 씬들이 남겨 둔 것
-        PlayerPrefs.DeleteAll();
         PlayerPrefs.SetInt("OneMonth", month);
         PlayerPrefs.SetInt("Buffer_N", buff);
-        TimeBuff.Buff_weekCount = buff;
+        TimeBuff.Buff_weekCount = buff;                     // 버프가 있으면 남은 한 주
         BarCont.hp = BarCont.mp = BarCont.st = BarCont._int = BarCont.happy = stat;
         S2_4.PartTime_N = 2 + job;
 
