@@ -29,7 +29,7 @@ public class S2_5Tests {
         return transform.GetComponent<Text>().text;
     }
 
-    // 1. 씬 열기
+    // 씬 열기
     [Theory]
     [InlineData(1, 1, 1f, true)]
     [InlineData(0, 0, 2f, false)]
@@ -51,7 +51,7 @@ public class S2_5Tests {
         Assert.Equal(sound, audio.isPlaying && audio.clip == scene.get_money);
     }
 
-    // 2. 화면 갱신
+    // 화면 갱신
     [Fact]
     public void Update_shows_the_weeks_money_the_day_and_the_month()
     {
@@ -69,7 +69,7 @@ public class S2_5Tests {
         Assert.Equal(1234567, EventCont.Plus_MONEY);
     }
 
-    // 3. 알바 한 번
+    // 알바 한 번
     [Fact]
     public void A_shift_with_good_stats_is_a_jackpot_that_pays_and_costs_stats()
     {
@@ -94,7 +94,7 @@ public class S2_5Tests {
         Assert.Equal(s2_5.Alba_st, s2_5.Changed_st);
     }
 
-    // 4. 자동으로 계속 알바
+    // 자동으로 계속 알바
     [Fact]
     public void The_second_press_keeps_working_every_two_shift_delays_until_day_seven_opens_the_result()
     {
@@ -111,7 +111,7 @@ public class S2_5Tests {
         Assert.Equal(6 * 40000, s2_5.final_money);
     }
 
-    // 5. 결과 창
+    // 결과 창
     [Fact]
     public void The_result_screen_shows_and_hands_on_the_weeks_totals()
     {
@@ -133,7 +133,7 @@ public class S2_5Tests {
             new[] { EventCont.Plus_HP, EventCont.Plus_MP, EventCont.Plus_ST, EventCont.Plus_INT, EventCont.Plus_HAPPY });
     }
 
-    // 6. 결과 확인
+    // 결과 확인
     [Fact]
     public void OK_picks_the_jobs_result_saves_everything_resets_the_week_and_goes_home()
     {
@@ -161,7 +161,7 @@ public class S2_5Tests {
         Assert.Equal(2, PlayerPrefs.GetInt("BackFromAlba"));
     }
 
-    // 7. 집으로
+    // 집으로
     [Fact]
     public void Home_loads_the_game_scene_and_marks_the_return()
     {
@@ -173,7 +173,7 @@ public class S2_5Tests {
         Assert.Equal(2, PlayerPrefs.GetInt("BackFromAlba"));
     }
 
-    // 8. "+돈" 숨기기
+    // "+돈" 숨기기
     [Fact]
     public void The_money_popup_hides_when_its_animation_ends()
     {
