@@ -166,7 +166,7 @@ public class s2_5 : MonoBehaviour {
 
         if (ButtonCont.Particle_int == 0)
         {
-            _EventParticle2 = GameObject.Instantiate(EventParticle2) as GameObject;
+            _EventParticle2 = GameObject.Instantiate(EventParticle2);
             _EventParticle2.transform.parent = ParticleParent2.transform;
             _EventParticle2.transform.localPosition = new Vector3(-2f, 700f, -600f);
             _EventParticle2.transform.localScale = new Vector3(1f, 1f, 1f);
@@ -346,7 +346,7 @@ public class s2_5 : MonoBehaviour {
 
             if (ButtonCont.Particle_int == 0)
             {
-                _EventParticle = GameObject.Instantiate(EventParticle) as GameObject;
+                _EventParticle = GameObject.Instantiate(EventParticle);
                 _EventParticle.transform.parent = ParticleParent.transform;
                 _EventParticle.transform.localPosition = new Vector3(-2f, 700f, -600f);
                 _EventParticle.transform.localScale = new Vector3(1f, 1f, 1f);
@@ -414,7 +414,7 @@ public class s2_5 : MonoBehaviour {
 
                 if (ButtonCont.Particle_int == 0)
                 {
-                    _EventParticle = GameObject.Instantiate(EventParticle) as GameObject;
+                    _EventParticle = GameObject.Instantiate(EventParticle);
                     _EventParticle.transform.parent = ParticleParent.transform;
                     _EventParticle.transform.localPosition = new Vector3(-2f, 700f, -600f);
                     _EventParticle.transform.localScale = new Vector3(1f, 1f, 1f);
@@ -493,7 +493,7 @@ public class s2_5 : MonoBehaviour {
 
             if (ButtonCont.Particle_int == 0)
             {
-                _EventParticle = GameObject.Instantiate(EventParticle) as GameObject;
+                _EventParticle = GameObject.Instantiate(EventParticle);
                 _EventParticle.transform.parent = ParticleParent.transform;
                 _EventParticle.transform.localPosition = new Vector3(-2f, 700f, -600f);
                 _EventParticle.transform.localScale = new Vector3(1f, 1f, 1f);
@@ -560,7 +560,7 @@ public class s2_5 : MonoBehaviour {
 
                 if (ButtonCont.Particle_int == 0)
                 {
-                    _EventParticle = GameObject.Instantiate(EventParticle) as GameObject;
+                    _EventParticle = GameObject.Instantiate(EventParticle);
                     _EventParticle.transform.parent = ParticleParent.transform;
                     _EventParticle.transform.localPosition = new Vector3(-2f, 700f, -600f);
                     _EventParticle.transform.localScale = new Vector3(1f, 1f, 1f);
@@ -639,7 +639,7 @@ public class s2_5 : MonoBehaviour {
 
             if (ButtonCont.Particle_int == 0)
             {
-                _EventParticle = GameObject.Instantiate(EventParticle) as GameObject;
+                _EventParticle = GameObject.Instantiate(EventParticle);
                 _EventParticle.transform.parent = ParticleParent.transform;
                 _EventParticle.transform.localPosition = new Vector3(-2f, 700f, -600f);
                 _EventParticle.transform.localScale = new Vector3(1f, 1f, 1f);
@@ -706,7 +706,7 @@ public class s2_5 : MonoBehaviour {
 
                 if (ButtonCont.Particle_int == 0)
                 {
-                    _EventParticle = GameObject.Instantiate(EventParticle) as GameObject;
+                    _EventParticle = GameObject.Instantiate(EventParticle);
                     _EventParticle.transform.parent = ParticleParent.transform;
                     _EventParticle.transform.localPosition = new Vector3(-2f, 700f, -600f);
                     _EventParticle.transform.localScale = new Vector3(1f, 1f, 1f);
@@ -785,7 +785,7 @@ public class s2_5 : MonoBehaviour {
 
             if (ButtonCont.Particle_int == 0)
             {
-                _EventParticle = GameObject.Instantiate(EventParticle) as GameObject;
+                _EventParticle = GameObject.Instantiate(EventParticle);
                 _EventParticle.transform.parent = ParticleParent.transform;
                 _EventParticle.transform.localPosition = new Vector3(-2f, 700f, -600f);
                 _EventParticle.transform.localScale = new Vector3(1f, 1f, 1f);
@@ -852,7 +852,7 @@ public class s2_5 : MonoBehaviour {
 
                 if (ButtonCont.Particle_int == 0)
                 {
-                    _EventParticle = GameObject.Instantiate(EventParticle) as GameObject;
+                    _EventParticle = GameObject.Instantiate(EventParticle);
                     _EventParticle.transform.parent = ParticleParent.transform;
                     _EventParticle.transform.localPosition = new Vector3(-2f, 700f, -600f);
                     _EventParticle.transform.localScale = new Vector3(1f, 1f, 1f);
@@ -935,7 +935,7 @@ public class s2_5 : MonoBehaviour {
 
             if (ButtonCont.Particle_int == 0)
             {
-                _EventParticle = GameObject.Instantiate(EventParticle) as GameObject;
+                _EventParticle = GameObject.Instantiate(EventParticle);
                 _EventParticle.transform.parent = ParticleParent.transform;
                 _EventParticle.transform.localPosition = new Vector3(-2f, 700f, -600f);
                 _EventParticle.transform.localScale = new Vector3(1f, 1f, 1f);
@@ -1003,7 +1003,7 @@ public class s2_5 : MonoBehaviour {
 
                 if (ButtonCont.Particle_int == 0)
                 {
-                    _EventParticle = GameObject.Instantiate(EventParticle) as GameObject;
+                    _EventParticle = GameObject.Instantiate(EventParticle);
                     _EventParticle.transform.parent = ParticleParent.transform;
                     _EventParticle.transform.localPosition = new Vector3(-2f, 700f, -600f);
                     _EventParticle.transform.localScale = new Vector3(1f, 1f, 1f);
@@ -1081,7 +1081,7 @@ public class s2_5 : MonoBehaviour {
 
             if (ButtonCont.Particle_int == 0)
             {
-                _EventParticle = GameObject.Instantiate(EventParticle) as GameObject;
+                _EventParticle = GameObject.Instantiate(EventParticle);
                 _EventParticle.transform.parent = ParticleParent.transform;
                 _EventParticle.transform.localPosition = new Vector3(-2f, 700f, -600f);
                 _EventParticle.transform.localScale = new Vector3(1f, 1f, 1f);
@@ -1149,7 +1149,7 @@ public class s2_5 : MonoBehaviour {
 
                 if (ButtonCont.Particle_int == 0)
                 {
-                    _EventParticle = GameObject.Instantiate(EventParticle) as GameObject;
+                    _EventParticle = GameObject.Instantiate(EventParticle);
                     _EventParticle.transform.parent = ParticleParent.transform;
                     _EventParticle.transform.localPosition = new Vector3(-2f, 700f, -600f);
                     _EventParticle.transform.localScale = new Vector3(1f, 1f, 1f);
@@ -1228,7 +1228,7 @@ public class s2_5 : MonoBehaviour {
 
             if (ButtonCont.Particle_int == 0)
             {
-                _EventParticle = GameObject.Instantiate(EventParticle) as GameObject;
+                _EventParticle = GameObject.Instantiate(EventParticle);
                 _EventParticle.transform.parent = ParticleParent.transform;
                 _EventParticle.transform.localPosition = new Vector3(-2f, 700f, -600f);
                 _EventParticle.transform.localScale = new Vector3(1f, 1f, 1f);
@@ -1295,7 +1295,7 @@ public class s2_5 : MonoBehaviour {
 
                 if (ButtonCont.Particle_int == 0)
                 {
-                    _EventParticle = GameObject.Instantiate(EventParticle) as GameObject;
+                    _EventParticle = GameObject.Instantiate(EventParticle);
                     _EventParticle.transform.parent = ParticleParent.transform;
                     _EventParticle.transform.localPosition = new Vector3(-2f, 700f, -600f);
                     _EventParticle.transform.localScale = new Vector3(1f, 1f, 1f);
@@ -1374,7 +1374,7 @@ public class s2_5 : MonoBehaviour {
 
             if (ButtonCont.Particle_int == 0)
             {
-                _EventParticle = GameObject.Instantiate(EventParticle) as GameObject;
+                _EventParticle = GameObject.Instantiate(EventParticle);
                 _EventParticle.transform.parent = ParticleParent.transform;
                 _EventParticle.transform.localPosition = new Vector3(-2f, 700f, -600f);
                 _EventParticle.transform.localScale = new Vector3(1f, 1f, 1f);
@@ -1441,7 +1441,7 @@ public class s2_5 : MonoBehaviour {
 
                 if (ButtonCont.Particle_int == 0)
                 {
-                    _EventParticle = GameObject.Instantiate(EventParticle) as GameObject;
+                    _EventParticle = GameObject.Instantiate(EventParticle);
                     _EventParticle.transform.parent = ParticleParent.transform;
                     _EventParticle.transform.localPosition = new Vector3(-2f, 700f, -600f);
                     _EventParticle.transform.localScale = new Vector3(1f, 1f, 1f);
@@ -1520,7 +1520,7 @@ public class s2_5 : MonoBehaviour {
 
             if (ButtonCont.Particle_int == 0)
             {
-                _EventParticle = GameObject.Instantiate(EventParticle) as GameObject;
+                _EventParticle = GameObject.Instantiate(EventParticle);
                 _EventParticle.transform.parent = ParticleParent.transform;
                 _EventParticle.transform.localPosition = new Vector3(-2f, 700f, -600f);
                 _EventParticle.transform.localScale = new Vector3(1f, 1f, 1f);
@@ -1587,7 +1587,7 @@ public class s2_5 : MonoBehaviour {
 
                 if (ButtonCont.Particle_int == 0)
                 {
-                    _EventParticle = GameObject.Instantiate(EventParticle) as GameObject;
+                    _EventParticle = GameObject.Instantiate(EventParticle);
                     _EventParticle.transform.parent = ParticleParent.transform;
                     _EventParticle.transform.localPosition = new Vector3(-2f, 700f, -600f);
                     _EventParticle.transform.localScale = new Vector3(1f, 1f, 1f);
@@ -1667,7 +1667,7 @@ public class s2_5 : MonoBehaviour {
 
             if (ButtonCont.Particle_int == 0)
             {
-                _EventParticle = GameObject.Instantiate(EventParticle) as GameObject;
+                _EventParticle = GameObject.Instantiate(EventParticle);
                 _EventParticle.transform.parent = ParticleParent.transform;
                 _EventParticle.transform.localPosition = new Vector3(-2f, 700f, -600f);
                 _EventParticle.transform.localScale = new Vector3(1f, 1f, 1f);
@@ -1734,7 +1734,7 @@ public class s2_5 : MonoBehaviour {
 
                 if (ButtonCont.Particle_int == 0)
                 {
-                    _EventParticle = GameObject.Instantiate(EventParticle) as GameObject;
+                    _EventParticle = GameObject.Instantiate(EventParticle);
                     _EventParticle.transform.parent = ParticleParent.transform;
                     _EventParticle.transform.localPosition = new Vector3(-2f, 700f, -600f);
                     _EventParticle.transform.localScale = new Vector3(1f, 1f, 1f);
