@@ -148,11 +148,11 @@ public class s2_5 : MonoBehaviour {
 
         EventCont.Plus_MONEY = final_money;
 
-        if (BarCont.hp > 30.000002f && BarCont.mp > 30.000002f && BarCont._int > 30.000002f && BarCont.happy > 30.000002f)       // 대박날 때
+        if (BarCont.hp > 30f && BarCont.mp > 30f && BarCont._int > 30f && BarCont.happy > 30f)       // 대박날 때
         {
             rand = 1;
         }
-        if (BarCont.hp > 15.000001f && BarCont.mp > 15.000001f && BarCont._int > 15.000001f && BarCont.happy > 15.000001f)                 // 중박일때
+        if (BarCont.hp > 15f && BarCont.mp > 15f && BarCont._int > 15f && BarCont.happy > 15f)                 // 중박일때
         {
             rand = 0;
         }
@@ -337,7 +337,7 @@ public class s2_5 : MonoBehaviour {
         else
             ptj_date++;
 
-        if (BarCont.hp > 30.000002f && BarCont.mp > 30.000002f && BarCont._int > 30.000002f && BarCont.happy > 30.000002f)       // 대박날 때
+        if (BarCont.hp > 30f && BarCont.mp > 30f && BarCont._int > 30f && BarCont.happy > 30f)       // 대박날 때
         {
             rand = 1;
             //대박날 때 소리 내기
@@ -484,7 +484,7 @@ public class s2_5 : MonoBehaviour {
         else
             ptj_date++;
 
-        if (BarCont.hp > 30.000002f && BarCont.mp > 30.000002f && BarCont._int > 30.000002f && BarCont.happy > 30.000002f)       // 대박날 때
+        if (BarCont.hp > 30f && BarCont.mp > 30f && BarCont._int > 30f && BarCont.happy > 30f)       // 대박날 때
         {
             rand = 1;
             //대박날 때 소리 내기
@@ -630,7 +630,7 @@ public class s2_5 : MonoBehaviour {
         else
             ptj_date++;
 
-        if (BarCont.hp > 30.000002f && BarCont.mp > 30.000002f && BarCont._int > 30.000002f && BarCont.happy > 30.000002f)       // 대박날 때
+        if (BarCont.hp > 30f && BarCont.mp > 30f && BarCont._int > 30f && BarCont.happy > 30f)       // 대박날 때
         {
             rand = 1;
             //대박날 때 소리 내기
@@ -776,7 +776,7 @@ public class s2_5 : MonoBehaviour {
         else
             ptj_date++;
 
-        if (BarCont.hp > 30.000002f && BarCont.mp > 30.000002f && BarCont._int > 30.000002f && BarCont.happy > 30.000002f)       // 대박날 때
+        if (BarCont.hp > 30f && BarCont.mp > 30f && BarCont._int > 30f && BarCont.happy > 30f)       // 대박날 때
         {
             rand = 1;
             //대박날 때 소리 내기
@@ -923,7 +923,7 @@ public class s2_5 : MonoBehaviour {
         else
             ptj_date++;
 
-        if (BarCont.hp > 30.000002f && BarCont.mp > 30.000002f && BarCont._int > 30.000002f && BarCont.happy > 30.000002f)       // 대박날 때
+        if (BarCont.hp > 30f && BarCont.mp > 30f && BarCont._int > 30f && BarCont.happy > 30f)       // 대박날 때
         {
             rand = 1;
             //대박날 때 소리 내기
@@ -1069,7 +1069,7 @@ public class s2_5 : MonoBehaviour {
         }
         else
             ptj_date++;
-        if (BarCont.hp > 30.000002f && BarCont.mp > 30.000002f && BarCont._int > 30.000002f && BarCont.happy > 30.000002f)       // 대박날 때
+        if (BarCont.hp > 30f && BarCont.mp > 30f && BarCont._int > 30f && BarCont.happy > 30f)       // 대박날 때
         {
             rand = 1;
             //대박날 때 소리 내기
@@ -1219,7 +1219,7 @@ public class s2_5 : MonoBehaviour {
         else
             ptj_date++;
 
-        if (BarCont.hp > 30.000002f && BarCont.mp > 30.000002f && BarCont._int > 30.000002f && BarCont.happy > 30.000002f)       // 대박날 때
+        if (BarCont.hp > 30f && BarCont.mp > 30f && BarCont._int > 30f && BarCont.happy > 30f)       // 대박날 때
         {
             rand = 1;
             //대박날 때 소리 내기
@@ -1365,7 +1365,7 @@ public class s2_5 : MonoBehaviour {
         else
             ptj_date++;
 
-        if (BarCont.hp > 30.000002f && BarCont.mp > 30.000002f && BarCont._int > 30.000002f && BarCont.happy > 30.000002f)       // 대박날 때
+        if (BarCont.hp > 30f && BarCont.mp > 30f && BarCont._int > 30f && BarCont.happy > 30f)       // 대박날 때
         {
             rand = 1;
             //대박날 때 소리 내기
@@ -1511,7 +1511,7 @@ public class s2_5 : MonoBehaviour {
         else
             ptj_date++;
 
-        if (BarCont.hp > 30.000002f && BarCont.mp > 30.000002f && BarCont._int > 30.000002f && BarCont.happy > 30.000002f)       // 대박날 때
+        if (BarCont.hp > 30f && BarCont.mp > 30f && BarCont._int > 30f && BarCont.happy > 30f)       // 대박날 때
         {
             rand = 1;
             //대박날 때 소리 내기
@@ -1658,7 +1658,7 @@ public class s2_5 : MonoBehaviour {
         else
             ptj_date++;
 
-        if (BarCont.hp > 30.000002f && BarCont.mp > 30.000002f && BarCont._int > 30.000002f && BarCont.happy > 30.000002f)       // 대박날 때
+        if (BarCont.hp > 30f && BarCont.mp > 30f && BarCont._int > 30f && BarCont.happy > 30f)       // 대박날 때
         {
             rand = 1;
             //대박날 때 소리 내기
